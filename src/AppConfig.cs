@@ -4,7 +4,6 @@ using System.IO;
 using System.Text;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
-using DRAVEVIA.CIU.Common.BasicType;
 
 namespace DRAVEVIA.CIU.Common
 {

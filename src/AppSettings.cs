@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Xml.Serialization;
-using DRAVEVIA.CIU.Common.BasicType;
 
 namespace DRAVEVIA.CIU.Common
 {

@@ -209,12 +209,13 @@ namespace DRAVEVIA.CIU.Common
                 return string.Empty;
             }
 
-            // The output is "Segment N:" followed by each item's Array in hex with no separator.
-            // Example: two items holding 41 42 and FF give "Segment 2:4142FF".
+            // The output is "Segment N:" followed by each item's bytes, from its Offset for its
+            // Count, in hex with no separator. Example: two items holding 41 42 and FF give
+            // "Segment 2:4142FF".
             string str = string.Format("Segment {0}:", buffer.Count);
             foreach (var item in buffer)
             {
-                str += HexDump(item.Array);
+                str += HexDump(item.Array, item.Offset, item.Count);
             }
 
             return str;
