@@ -330,13 +330,13 @@ namespace DRAVEVIA.CIU.Common
         public const string MSG_VMS_LROS_OS = "VMS_LROS_OS";
 
         //港机运维管理状态
-        public const string MSG_VMS_LROS_QCOS = "VMS_LROS_OS";
+        public const string MSG_VMS_LROS_QCOS = "VMS_LROS_QCOS";
 
         //内集卡轨迹监控系统(集卡障碍监控)
         public const string MSG_VMS_CABIN_OS = "VMS_CABIN_OS";
 
         //内集卡轨迹监控系统状态
-        public const string MSG_VMS_CABIN_QCOS = "VMS_CABIN_OS";
+        public const string MSG_VMS_CABIN_QCOS = "VMS_CABIN_QCOS";
 
         #endregion
 
