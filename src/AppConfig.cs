@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using System.Xml.Serialization;
 using Newtonsoft.Json;
 
 namespace DRAVEVIA.CIU.Common
