@@ -76,7 +76,7 @@ namespace DRAVEVIA.CIU.Common
         public static byte ReverseBit(byte bValue, int nIndex)
         {
             // Applying this twice restores the input. Example: ReverseBit(0x0F, 0) = 0x0E.
-            return (byte)(bValue ^ (byte)(1 << nIndex));
+            return (byte)(bValue ^ (1 << nIndex));
         }
 
         /// <summary>
