@@ -175,13 +175,13 @@ namespace DRAVEVIA.CIU.Common
                 return "";
             }
 
-            foreach (var eq in Qcms.LinkupErrors)
+            foreach (var linkupError in Qcms.LinkupErrors)
             {
                 //如果指定异常状态代码等于遍历的异常状态对象中的异常状态代码，则返回改异常状态对象的异常状态信息
-                if (eq.ErrorCode == code)
+                if (linkupError.ErrorCode == code)
                 {
                     // When codes repeat, the first matching entry wins.
-                    return eq.ErrorInfo;
+                    return linkupError.ErrorInfo;
                 }
             }
 
